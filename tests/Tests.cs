@@ -2,7 +2,7 @@ using System;
 using System.ServiceModel;
 using Xunit;
 
-// Stand-in for the data logger service.
+// A stand-in data logger service.
 [ServiceContract(CallbackContract = typeof(ICallback))]
 public interface IDataLoggerService
 {

@@ -16,6 +16,6 @@ namespace WCF.Exceptions
         /// Serialization constructor that runtime deserialization calls for this [Serializable]
         /// type.
         /// </summary>
-        protected FileNotFoundException(SerializationInfo info, StreamingContext context) { }
+        protected FileNotFoundException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 }
